@@ -61,11 +61,10 @@ public class gerenciador : MonoBehaviour {
 		arm0 = 2;
 		PlayerPrefs.SetInt ("arm0", arm0);
 		gasolina = PlayerPrefs.GetInt ("gasolina");
-		modo = 2;
+		// O idioma escolhido na loja fica; sem escolha salva, portugues
+		modo = PlayerPrefs.GetInt ("modo", 2);
 		PlayerPrefs.SetInt ("modo", modo);
 		avisar ("Welcome to mission!", "Bem vindo a Missao!");
-		// The fallback language is written to PlayerPrefs as 2 just above, so this read always
-		// yields 2 here and the welcome message always shows in Portuguese.
 		modo = PlayerPrefs.GetInt ("modo");
 		// Any saved fuel read above is overwritten: every mission starts with 18, enough for three
 		// 6-unit flights.

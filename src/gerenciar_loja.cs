@@ -78,6 +78,12 @@ public class gerenciar_loja : MonoBehaviour {
 	cabelo = PlayerPrefs.GetInt("cabelo");
 	busto1 = PlayerPrefs.GetInt("busto");
 	perna1 = PlayerPrefs.GetInt("perna");
+	arm1 = PlayerPrefs.GetInt("arm1");
+	arm2 = PlayerPrefs.GetInt("arm2");
+	arm3 = PlayerPrefs.GetInt("arm3");
+	arm4 = PlayerPrefs.GetInt("arm4");
+	arm5 = PlayerPrefs.GetInt("arm5");
+	arm6 = PlayerPrefs.GetInt("arm6");
 	}
 
 	/// <summary>
