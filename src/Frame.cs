@@ -8,8 +8,8 @@ public class Frame {
 
 	public Vector2 Position;
 	public bool Show;
-	public bool Draging;
 	protected PlayerCharacterUI UI;
+	bool draging;
 	Vector2 grab;
 
 	public virtual void Inz(Vector2 position, PlayerCharacterUI ui){
@@ -19,11 +19,11 @@ public class Frame {
 	// A click on the title bar picks the panel up and the next one puts it down. Where it was
 	// grabbed is kept, so the panel does not jump to the pointer.
 	public void OnDraging(){
-		Draging = !Draging;
+		draging = !draging;
 		grab = Event.current.mousePosition - Position;
 	}
 	public void Drag(){
-		if(Draging){
+		if(draging){
 			Position = Event.current.mousePosition - grab;
 		}
 	}

@@ -19,11 +19,9 @@ namespace UnityEngine {
 		}
 	}
 
+	// There is no sound here.
 	public class AudioSource : Component {
-		public bool isPlaying;
-
 		public void Play () {
-			isPlaying = true;
 		}
 	}
 

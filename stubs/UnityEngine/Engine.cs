@@ -9,7 +9,7 @@ using System.Reflection;
 namespace UnityEngine {
 
 	public static class Engine {
-		public const int FramesPerSecond = 60;
+		const int FramesPerSecond = 60;
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static int frame;
 		// The level asked for by Application.LoadLevel; the scene ends at the end of that frame.

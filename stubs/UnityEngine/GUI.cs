@@ -96,15 +96,8 @@ namespace UnityEngine {
 	public struct Color {
 		public float r, g, b, a;
 
-		public Color (float r, float g, float b, float a) {
-			this.r = r;
-			this.g = g;
-			this.b = b;
-			this.a = a;
-		}
-
-		public static Color black { get { return new Color (0, 0, 0, 1); } }
+		public static Color black { get { return new Color { a = 1 }; } }
 	}
 
-	public enum KeyCode { None }
+	public enum KeyCode { }
 }
