@@ -40,7 +40,7 @@ public static class Cena {
 		return scripts;
 	}
 
-	// Um objeto para o campo: componentes no seu objeto, texturas e sprites em branco
+	// Um objeto para o campo: componentes no seu objeto, texturas e sprites em branco, texto vazio
 	static object Criar (Type tipo, string nome) {
 		if (tipo.IsArray) {
 			Array lista = Array.CreateInstance (tipo.GetElementType (), 20);
@@ -61,6 +61,6 @@ public static class Cena {
 			return componente;
 		}
 		if (typeof (UnityEngine.Object).IsAssignableFrom (tipo)) return Activator.CreateInstance (tipo);
-		return null;
+		return tipo == typeof (string) ? "" : null;
 	}
 }

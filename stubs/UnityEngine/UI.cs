@@ -2,13 +2,7 @@
 namespace UnityEngine.UI {
 
 	public class Text : Component {
-		string shown = "";
-
-		// A null text shows as empty, as in the engine.
-		public string text {
-			get { return shown; }
-			set { shown = value ?? ""; }
-		}
+		public string text = "";
 	}
 
 	public class Image : Component {
