@@ -11,7 +11,7 @@ namespace UnityEngine {
 	public static class Engine {
 		const int FramesPerSecond = 60;
 		public static List<GameObject> objects = new List<GameObject> ();
-		public static int frame;
+		static int frame;
 		// The level asked for by Application.LoadLevel; the scene ends at the end of that frame.
 		public static string level;
 		internal static List<Object> destroying = new List<Object> ();
