@@ -19,7 +19,13 @@ public class sensor : MonoBehaviour {
 			alerta1.gameObject.SetActive(true);
 			pessoas.GetComponent<Animation> ().Play("coracao1");
 			teste=2;
-		} else {
+		}
+		
+	}
+
+	void OnTriggerExit(Collider other){
+
+		if (other.tag == "Enemy" ) {
 			teste = 1;
 			alerta1.gameObject.SetActive(false);
 			pessoas.GetComponent<Animation> ().Stop("coracao1");

@@ -24,10 +24,16 @@ public class toqueheli : MonoBehaviour {
 
 		}
 
-		// libera is 2 only while a "block" overlaps. Any other collider resets it to 1.
+		// libera is 2 only while a "block" overlaps, and 1 again once it leaves.
 		if (other.tag == "block") {
 			libera = 2;
-		} else {
+		}
+		
+	}
+
+	void OnTriggerExit(Collider other){
+
+		if (other.tag == "block") {
 			
 			libera=1;
 

@@ -129,11 +129,13 @@ public class MissaoTestes : Teste {
 	[Fact]
 	public void Abrigo_atacado_avisa () {
 		Tocar ("sensor", "Enemy");
+		Tocar ("sensor", "Player");
 		Assert.Equal (2, sensor.teste);
+		Assert.True (Script<sensor> ().alerta1.active);
 		Assert.Equal ("coracao1", Script<sensor> ().pessoas.playing);
 		Assert.Equal ("Atenção, abrigo sendo atacado por zumbis!", g.aviso.text);
 		Engine.Release (Objeto ("sensor"), "Enemy");
-		Tocar ("sensor", "Player");
+		Engine.Frame ();
 		Assert.Equal (1, sensor.teste);
 		Assert.False (Script<sensor> ().alerta1.active);
 		Assert.Null (Script<sensor> ().pessoas.playing);
