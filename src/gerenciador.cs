@@ -311,7 +311,7 @@ public class gerenciador : MonoBehaviour {
 		// Counts frames, not seconds: at 60 fps, 600 frames is about 10 s, so with 1 survivor the
 		// starting 38 food lasts about 380 s.
 		if (temporizador >= 600) {
-			comida = comida - valor;
+			comida = PlayerPrefs.GetInt ("alimenta") - valor;
 			PlayerPrefs.SetInt ("alimenta", comida);
 			doidoi = doidoi + 1;
 			temporizador = 0;
@@ -319,7 +319,7 @@ public class gerenciador : MonoBehaviour {
 		// Health drops by the survivor count once every 5 food ticks, about every 3000 frames; 42
 		// health with 1 survivor lasts 42 such ticks.
 		if (doidoi >= 5) {
-			saude = saude - valor;
+			saude = PlayerPrefs.GetInt ("saude") - valor;
 			PlayerPrefs.SetInt ("saude", saude);
 			doidoi = 0;
 		}

@@ -16,19 +16,19 @@ public class pegacomida : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The count is read back from PlayerPrefs every frame, so it builds on the shared saved total.
+	/// The count is read from PlayerPrefs on pickup, so it builds on the shared saved total.
 	/// </summary>
 	void OnTriggerEnter(Collider other){
 
 				if (other.tag == "Player" ) {
 						
-						comida = comida +6;
+						comida = PlayerPrefs.GetInt ("alimenta") +6;
 						PlayerPrefs.SetInt ("alimenta" , comida );
 			bum.GetComponent<AudioSource> ().Play(); 
 						// Destroy takes effect at the end of the frame, so the xp write below
 						// still runs.
 						Destroy (this.gameObject);
-						xp = xp+1;
+						xp = PlayerPrefs.GetInt ("xp")+1;
 						PlayerPrefs.SetInt ("xp" , xp );
 
 

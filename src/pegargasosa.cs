@@ -26,13 +26,13 @@ public class pegargasosa : MonoBehaviour {
 
 
 
-			gasolina = gasolina +10;
+			gasolina = PlayerPrefs.GetInt ("gasolina") +10;
 			PlayerPrefs.SetInt ("gasolina" , gasolina );
 
 
 			bum.GetComponent<AudioSource> ().Play(); 
 			Destroy (this.gameObject);
-			xp = xp+1;
+			xp = PlayerPrefs.GetInt ("xp")+1;
 			PlayerPrefs.SetInt ("xp" , xp );
 
 

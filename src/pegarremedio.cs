@@ -27,13 +27,13 @@ public class pegarremedio : MonoBehaviour {
 
 			bum.GetComponent<AudioSource> ().Play(); 
 
-			saude1 = saude1 +8;
-			life1 = life1 +15;
+			saude1 = PlayerPrefs.GetInt ("saude") +8;
+			life1 = PlayerPrefs.GetInt ("life") +15;
 
 			PlayerPrefs.SetInt ("saude" , saude1 );
 			PlayerPrefs.SetInt ("life" , life1 );
 
-			xp = xp+1;
+			xp = PlayerPrefs.GetInt ("xp")+1;
 			PlayerPrefs.SetInt ("xp" , xp );
 
 
@@ -52,7 +52,6 @@ public class pegarremedio : MonoBehaviour {
 		}
 
 
-		// Values are refreshed from PlayerPrefs so increments start from the shared totals.
 		life1 = PlayerPrefs.GetInt ("life");
 		saude1 = PlayerPrefs.GetInt ("saude");	
 		xp = PlayerPrefs.GetInt ("xp");	

@@ -23,7 +23,7 @@ public class survivor : MonoBehaviour {
 		
 		if ( other.tag == "Enemy" && seguros == 2 ) {
 			Destroy (this.gameObject); 
-			survivor1 = survivor1 -1;
+			survivor1 = PlayerPrefs.GetInt ("survivor") -1;
 			PlayerPrefs.SetInt ("survivor" , survivor1 );
 			
 		}

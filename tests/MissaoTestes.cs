@@ -19,6 +19,15 @@ public class MissaoTestes : Teste {
 		Assert.Equal (1, Pref ("xp"));
 		Assert.DoesNotContain (comida, Engine.objects);
 
+		// Picked on the frame that food is eaten, or before its first Update: both add to the saved total.
+		Montar<gerenciador> ("missao");
+		Engine.Frames (598);
+		Tocar ("pegacomida", "Player");
+		Assert.Equal (43, Pref ("alimenta"));
+		Cena.Montar ("missao");
+		Tocar ("pegacomida", "Player");
+		Assert.Equal (44, Pref ("alimenta"));
+
 		Montar<gerenciador> ("missao");
 		comida = Objeto ("pegacomida");
 		Engine.Frames (1298);
