@@ -252,8 +252,7 @@ public class gerenciador : MonoBehaviour {
 			helpp.GetComponent<Animation> ().Stop ("coracao1");
 		}
 		combust.text = gasolina.ToString ();
-		// Fuel at 10 or below already warns, although a flight only needs 6.
-		if (gasolina <= 10) {
+		if (gasolina < 6) {
 			alertacombust.GetComponent<Animation> ().Play ("coracao1");
 			avisar ("No fuel enough for the helicopter!", "Não há combustivel suficiente para o helicoptero!");
 		} else {
